@@ -58,6 +58,8 @@ namespace LANRERIX
                 // and Run returns.
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
+                Application.ThreadException += new ThreadExceptionEventHandler(PropertieForm.Application_ThreadException);
+                AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(PropertieForm.Application_UnhandledException);
                 Application.Run(new PropertieForm());
             }
             finally

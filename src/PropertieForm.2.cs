@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using GlobalCommon;
+using DefaultValue = GlobalCommon.DefaultValue;
 using GlobalCommon.GlobalFunction;
 using GlobalCommon.ProcessConnection;
 using GlobalCommon.RegistryRap;
@@ -119,6 +120,7 @@ namespace LANRERIX
 							case Pages.Calib: rdb = RdbCalib; break;
 							case Pages.Device: rdb = RdbDevice; break;
 							case Pages.BaseConfig: rdb = RdbBasicConfig; break;
+							case Pages.DetailConfig: rdb = RdbDetailConfig; break;
 							case Pages.State: rdb = RdbState; break;
 							case Pages.Info: rdb = RdbInfo; break;
 							default: rdb = new RadioButton(); break;

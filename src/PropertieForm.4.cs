@@ -8,6 +8,8 @@ using System.Management;
 using System.Threading;
 
 using GlobalCommon;
+using DefaultValue = GlobalCommon.DefaultValue;
+using RegistryRap = GlobalCommon.RegistryRap;
 using GlobalCommon.IniData;
 using GlobalCommon.ProcessConnection;
 using GlobalCommon.RegistryRap;
@@ -183,7 +185,7 @@ namespace LANRERIX
                             RegistryRootValue rootValue = null;
                             switch (deviceType)
                             {
-                                case DefaultValue.DeviceTypes.USB:
+                                case DefaultValue.DeviceTypes.Usb:
                                     rapper = new USBRegistryRapper(0);
                                     break;
                                 case DefaultValue.DeviceTypes.Serial:
@@ -221,7 +223,7 @@ namespace LANRERIX
                                         case DefaultValue.DeviceTypes.Serial:
                                             rapper = new SerialRegistryRapper(no);
                                             break;
-                                        case DefaultValue.DeviceTypes.USB:
+                                        case DefaultValue.DeviceTypes.Usb:
                                             rapper = new USBRegistryRapper(no);
                                             break;
                                     }
@@ -281,7 +283,7 @@ namespace LANRERIX
             // branch:[USB CompulsionUSB]
             RegistryRap.RegistryRapper rapper = new USBRegistryRapper(0);
             RegistryRap.RegistryRootValue rootValue = rapper.GetRootValue();
-            if (dev.DeviceType == DeviceTypes.USB && rootValue.CompulsionUSB == false)
+            if (dev.DeviceType == DeviceTypes.Usb && rootValue.CompulsionUSB == false)
             {
                 CmbDeviceID.Enabled = false;
             }
@@ -339,7 +341,7 @@ namespace LANRERIX
             BtnTest.Enabled = true;
             // This uses the same condition as the disabling step, so only a control this method
             // disabled is enabled again.
-            if (dev.DeviceType == DeviceTypes.USB && rootValue.CompulsionUSB == false)
+            if (dev.DeviceType == DeviceTypes.Usb && rootValue.CompulsionUSB == false)
             {
                 CmbDeviceID.Enabled = true;
             }

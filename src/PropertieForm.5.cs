@@ -7,6 +7,7 @@ using System.Management;
 using System.Timers;
 using System.Windows.Forms;
 using GlobalCommon;
+using DefaultValue = GlobalCommon.DefaultValue;
 using GlobalCommon.ProcessConnection;
 using GlobalCommon.RegistryRap;
 using System.Reflection;
@@ -758,13 +759,13 @@ namespace LANRERIX
                 // when it draws the item.
                 switch ( this.DeviceType )// 場合わけする
                 {
-                    case DefaultValue.DeviceTypes.serial:
+                    case DefaultValue.DeviceTypes.Serial:
                         // Serial entries show both the ID and the port, while USB entries show
                         // only the ID, because the port is passed only for serial.
-                        output = ResourceTranslator.GetGUIString( ResStrGUI.SerialDeviceText, ID.ToString(), Port );
+                        output = ResourceTranslator.GetGUIString( ResStrGUI.SerialDeviceListCOMSet, ID.ToString(), Port );
                         break;
-                    case DefaultValue.DeviceTypes.usb:
-                        output = ResourceTranslator.GetGUIString( ResStrGUI.USBDeviceText, ID.ToString() );
+                    case DefaultValue.DeviceTypes.Usb:
+                        output = ResourceTranslator.GetGUIString( ResStrGUI.USBDeviceList, ID.ToString() );
                         break;
                     default:
                         throw new Exception( ResourceTranslator.GetDialogMessageString( ResStrDiagMes.GetUnknownTypeDevice ) );
@@ -777,7 +778,7 @@ namespace LANRERIX
 
         #region OperationArea
         /// <summary>オペレーションエリアの情報を示すクラス</summary>
-        private sealed class OperationAreaInfo
+        private sealed partial class OperationAreaInfo
         {
             /// <summary>オペレーションエリア</summary>
             private DefaultValue.OperationAreaCollection _operationArea;

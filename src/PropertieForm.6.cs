@@ -5,6 +5,7 @@ using System.Runtime;
 
 
 using GlobalCommon;
+using DefaultValue = GlobalCommon.DefaultValue;
 
 namespace LANRERIX
 {
@@ -16,14 +17,8 @@ namespace LANRERIX
         /// Pairs an operation-area value with its display name. ToString returns AreaName, so a
         /// control that shows items through ToString displays the name rather than the type name.
         /// </summary>
-        private sealed class OperationAreaInfo
+        private sealed partial class OperationAreaInfo
         {
-            public DefaultValue.OperationAreaCollection OperationArea
-            {
-                get;
-                set;
-            }
-
             public String AreaName
             {
                 get;

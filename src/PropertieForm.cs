@@ -7,10 +7,7 @@ using System.Diagnostics;
 using System.Management;
 using System.IO.Ports;
 
-using TouchTool;
-using MSTwoPointAveCalibDlg;
 using GlobalCommon;
-using GlobalCommon.Parameter;
 using GlobalCommon.DefaultValue;
 using GlobalCommon.RegistryRap;
 using GlobalCommon.ProcessConnection;
@@ -387,7 +384,7 @@ namespace LANRERIX
                 int devCnt = 0;
                 for (int i = 0; i < CmbControler.Items.Count; i++)
                 {
-                    if (((DeviceDetail)CmbControler.Items[i]).DeviceType == DeviceTypes.VSP)
+                    if (((DeviceDetail)CmbControler.Items[i]).DeviceType == DeviceTypes.Serial)
                     {
                         devCnt++;
                     }
@@ -457,7 +454,7 @@ namespace LANRERIX
 
             #region USB機器
 
-            request = new DriverRequest(DriverRequestMode.GetDeviceStatus, DeviceTypes.USB, 0, "0");
+            request = new DriverRequest(DriverRequestMode.GetDeviceStatus, DeviceTypes.Usb, 0, "0");
 
             if (ManagerReset)
             {
@@ -500,7 +497,7 @@ namespace LANRERIX
 
             #region シリアル機器
 
-            request = new DriverRequest(DriverRequestMode.GetDeviceStatus, DeviceTypes.VSP, 0, "0");
+            request = new DriverRequest(DriverRequestMode.GetDeviceStatus, DeviceTypes.Serial, 0, "0");
 
             if (ManagerReset)
             {
@@ -557,7 +554,7 @@ namespace LANRERIX
                         bool notExist = true;
                         for (int j = 0; j < ddList.Count; j++)
                         {
-                            if (ddList[j].DeviceType == DeviceTypes.VSP && ddList[j].ID == i)
+                            if (ddList[j].DeviceType == DeviceTypes.Serial && ddList[j].ID == i)
                             {
                                 notExist = false;
                             }
@@ -565,7 +562,7 @@ namespace LANRERIX
                         if (notExist)
                         {
                             string serialPort = serialRegs.SerialPortName == "" ? ResourceTranslator.GetCommonString(ResStrCommon.SerialPortNull) : serialRegs.SerialPortName;
-                            DeviceDetail dd = new DeviceDetail(DeviceTypes.VSP, i, "", serialPort, serialRegs.EEPROMEnable, false, false);
+                            DeviceDetail dd = new DeviceDetail(DeviceTypes.Serial, i, "", serialPort, serialRegs.EEPROMEnable, false, false);
 
                             ddList.Add(dd);
                         }
@@ -617,11 +614,11 @@ namespace LANRERIX
                 {
                     switch (currentRowDeviceDetail.DeviceType)
                     {
-                        case DeviceTypes.VSP:
+                        case DeviceTypes.Serial:
                             currentRowDeviceDetail.PreviousRegs = new SerialRegistryRapper(currentRowDeviceDetail.ID);
                             currentRowDeviceDetail.MovingRegs = new SerialRegistryRapper(currentRowDeviceDetail.ID);
                             break;
-                        case DeviceTypes.USB:
+                        case DeviceTypes.Usb:
                             currentRowDeviceDetail.PreviousRegs = new USBRegistryRapper(currentRowDeviceDetail.ID);
                             currentRowDeviceDetail.MovingRegs = new USBRegistryRapper(currentRowDeviceDetail.ID);
                             break;
@@ -667,7 +664,7 @@ namespace LANRERIX
 
             switch (dd.DeviceType)
             {
-                case DeviceTypes.USB:
+                case DeviceTypes.Usb:
                     for (int i = 0; i < 4; i++)
                     {
                         CmbDeviceID.Items.Add(i);
@@ -677,7 +674,7 @@ namespace LANRERIX
                         }
                     }
                     break;
-                case DeviceTypes.VSP:
+                case DeviceTypes.Serial:
                     List<string> portList = new List<string>(SerialPort.GetPortNames());
                     // Remove followed by Add leaves exactly one copy of the configured port,
                     // whether or not it is present now.
@@ -796,14 +793,14 @@ namespace LANRERIX
                 }
                 switch (dd.DeviceType)
                 {
-                    case DeviceTypes.VSP:
+                    case DeviceTypes.Serial:
                         // Only serial entries can be deleted, since USB entries come from attached
                         // hardware.
                         BtnDelDevice.Enabled = true;
                         LblDeviceID.Text = ResourceTranslator.GetGUIString(ResStrGUI.SerialPortTitle);
                         LblDeviceID.Enabled = true;
                         break;
-                    case DeviceTypes.USB:
+                    case DeviceTypes.Usb:
                         BtnDelDevice.Enabled = false;
                         LblDeviceID.Text = ResourceTranslator.GetGUIString(ResStrGUI.USBDeviceIDTitle);
                         RegistryRootValue rrvReal;
