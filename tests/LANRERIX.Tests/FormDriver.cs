@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using GlobalCommon.IniData;
 
 namespace LANRERIX.Tests
 {
@@ -53,6 +52,13 @@ namespace LANRERIX.Tests
         public T Get<T>(string name)
         {
             return (T)typeof(PropertieForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        /// <summary>The selected controller's registry wrapper or root values (PreviousRegs, MovingRegs, ...).</summary>
+        public T Selected<T>(string field)
+        {
+            object item = Get<ComboBox>("CmbControler").SelectedItem;
+            return (T)item.GetType().GetField(field).GetValue(item);
         }
 
         public void Click(string button)

@@ -35,7 +35,7 @@ namespace LANRERIX.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "lanrerix-nolang-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            foreach (string file in new string[] { "LANRERIX.exe", "GlobalCommon.dll", "LANRERIX.Tests.dll" })
+            foreach (string file in new string[] { "LANRERIX.exe", "GlobalCommon.dll", "LANRERIX.Tests.exe" })
             {
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(dir, file));
             }

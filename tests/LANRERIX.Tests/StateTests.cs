@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace LANRERIX.Tests
+{
+    [TestFixture]
+    public class StateTests
+    {
+        [SetUp]
+        public void SetUp()
+        {
+            TestEnvironment.ClearRegistry();
+        }
+
+        /// <summary>Answers the save dialog with the file.</summary>
+        private static Func<Form, bool> SaveAs(string file)
+        {
+            return delegate(Form f)
+            {
+                foreach (Control c in f.Controls)
+                {
+                    if (c is ComboBox && c.Text.EndsWith(".txt")) c.Text = file;
+                }
+                foreach (Control c in f.Controls)
+                {
+                    if (c is Button && c.Text == "Save") ((Button)c).PerformClick();
+                }
+                return true;
+            };
+        }
+
+        [Test]
+        public void TextOutputWritesEverySectionWithThisMachinesOS()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            using (FormDriver d = new FormDriver(1))
+            {
+                d.Check("RdbState");
+                d.OnDialog = SaveAs(file);
+                d.Click("BtnTextOut");
+                Assert.AreEqual("", d.TakeMessages());
+            }
+            string report = File.ReadAllText(file);
+            File.Delete(file);
+            foreach (string section in new string[] { "[General]", "[Assembly]", "[OS]", "[Display]", "[Device]", "[IPC]", "[USB]", "[USB_0]", "[Serial]", "[Serial_3]" })
+            {
+                StringAssert.Contains(section + "\n", report);
+            }
+            StringAssert.Contains("0Version=" + File.ReadAllText("/proc/sys/kernel/osrelease").Trim() + "\n", report);
+            StringAssert.Contains("0SerialNumber=" + File.ReadAllText("/etc/machine-id").Trim() + "\n", report);
+            StringAssert.Contains("0=Usb,0,1,", report);
+        }
+    }
+}
