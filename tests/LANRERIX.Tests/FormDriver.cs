@@ -54,11 +54,29 @@ namespace LANRERIX.Tests
             return (T)typeof(PropertieForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
         }
 
-        /// <summary>The selected controller's registry wrapper or root values (PreviousRegs, MovingRegs, ...).</summary>
-        public T Selected<T>(string field)
+        /// <summary>A field of a listed controller (PreviousRegs, MovingRegs, ...), the selected one by default.</summary>
+        public T Item<T>(string field, int index = -1)
         {
-            object item = Get<ComboBox>("CmbControler").SelectedItem;
+            ComboBox list = Get<ComboBox>("CmbControler");
+            object item = index < 0 ? list.SelectedItem : list.Items[index];
             return (T)item.GetType().GetField(field).GetValue(item);
+        }
+
+        /// <summary>The items of the controller list, as shown.</summary>
+        public string List()
+        {
+            List<string> items = new List<string>();
+            foreach (object item in Get<ComboBox>("CmbControler").Items)
+            {
+                items.Add(item.ToString());
+            }
+            return string.Join(", ", items.ToArray());
+        }
+
+        public void Select(int controller)
+        {
+            Get<ComboBox>("CmbControler").SelectedIndex = controller;
+            Pump();
         }
 
         public void Click(string button)
@@ -94,7 +112,7 @@ namespace LANRERIX.Tests
 
         private void AnswerDialogs(object sender, EventArgs e)
         {
-            foreach (Form f in new List<Form>(EnumerateForms()))
+            foreach (Form f in new List<Form>(OpenForms()))
             {
                 if (f.GetType().Name == "MessageBoxForm")
                 {
@@ -116,11 +134,20 @@ namespace LANRERIX.Tests
             }
         }
 
-        private static IEnumerable<Form> EnumerateForms()
+        public static IEnumerable<Form> OpenForms()
         {
             Form[] forms = new Form[Application.OpenForms.Count];
             ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
             return forms;
+        }
+
+        public void StopService()
+        {
+            if (!_service.HasExited)
+            {
+                _service.Kill();
+                _service.WaitForExit();
+            }
         }
 
         public void Dispose()
@@ -129,8 +156,7 @@ namespace LANRERIX.Tests
             Form.Close();
             Pump();
             _timer.Stop();
-            _service.Kill();
-            _service.WaitForExit();
+            StopService();
         }
     }
 }

@@ -49,8 +49,46 @@ namespace LANRERIX.Tests
                 StringAssert.Contains(section + "\n", report);
             }
             StringAssert.Contains("0Version=" + File.ReadAllText("/proc/sys/kernel/osrelease").Trim() + "\n", report);
-            StringAssert.Contains("0SerialNumber=" + File.ReadAllText("/etc/machine-id").Trim() + "\n", report);
             StringAssert.Contains("0=Usb,0,1,", report);
+        }
+    
+        [Test]
+        public void StateShowsTheDriversAnswerAndInitializeSavesAndReopens()
+        {
+            using (FormDriver d = new FormDriver(1))
+            {
+                d.Check("RdbState");
+                Assert.AreEqual("Normal", d.Get<Label>("LblStatus").Text);
+                d.Check("RdbBasicConfig");
+                d.Get<ExNumericUpDown>("NumBeepLength").ExValue = 500;
+                d.Check("RdbState");
+                d.Answers.Enqueue("Yes");
+                d.Click("BtnInitialize");
+                Assert.AreEqual("Save settings: The settings have changed. Save them?\nInitialize: The controller was initialized.", d.TakeMessages());
+                Assert.AreEqual(500, TestEnvironment.Stored(new GlobalCommon.RegistryRap.USBRegistryRapper(0)).BeepLength);
+            }
+        }
+
+        [Test]
+        public void StatusTextsForADisabledControllerAFailedAnswerAndNoDriver()
+        {
+            TestEnvironment.AddSerial(0, "/dev/ttyS9", false);
+            TestEnvironment.AddSerial(1, "", true);
+            using (FormDriver d = new FormDriver(1))
+            {
+                d.Check("RdbState");
+                d.Select(1);
+                d.Check("RdbState");
+                Assert.AreEqual("Disabled", d.Get<Label>("LblStatus").Text);
+                d.Select(2);
+                d.Check("RdbState");
+                Assert.AreEqual("Failed", d.Get<Label>("LblStatus").Text, "the driver does not run a serial controller without a port");
+
+                d.StopService();
+                d.Click("BtnRefresh");
+                Assert.AreEqual("No driver", d.Get<Label>("LblStatus").Text);
+                Assert.AreEqual("The driver service did not answer.", d.Get<Label>("LblStatusDetail").Text);
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Microsoft.Win32;
+using GlobalCommon.RegistryRap;
 using NUnit.Framework;
 
 namespace LANRERIX.Tests
@@ -31,6 +32,23 @@ namespace LANRERIX.Tests
         public static void ClearRegistry()
         {
             Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\RENVAREL", false);
+        }
+
+        /// <summary>The slot as stored in the registry.</summary>
+        public static T Stored<T>(T slot) where T : RegistryRapper
+        {
+            slot.LoadRegistry();
+            return slot;
+        }
+
+        /// <summary>Puts a serial slot in use.</summary>
+        public static void AddSerial(int slot, string port, bool driverEnable)
+        {
+            SerialRegistryRapper serial = Stored(new SerialRegistryRapper(slot));
+            serial.UsefulFlag = true;
+            serial.SerialPortName = port;
+            serial.DriverEnable = driverEnable;
+            serial.WriteRegistry(false);
         }
     }
 }
