@@ -269,11 +269,12 @@ namespace LANRERIX
 
             lock (syncRoot)
             {
-                this.DeviceListReset(false, false);
+                // -1 means the driver query failed and the form is closing with an empty list.
+                if (this.DeviceListReset(false, false) < 0) return;
             }
 
-            // Index 0 always exists after the reset, because the list falls back to a single dummy
-            // entry when no device is found.
+            // Index 0 always exists after a successful reset, because the list falls back to a
+            // single dummy entry when no device is found.
             CmbControler.SelectedIndex = 0;
         }
 

@@ -24,9 +24,10 @@ namespace LANRERIX.Tests
         private readonly Process _service;
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer();
 
+        /// <summary>Starts TPService with the USB controllers, or none with -1, then the form.</summary>
         public FormDriver(int usbControllers)
         {
-            _service = StartService(usbControllers);
+            _service = usbControllers < 0 ? null : StartService(usbControllers);
             _timer.Interval = 100;
             _timer.Tick += AnswerDialogs;
             _timer.Start();
@@ -143,7 +144,7 @@ namespace LANRERIX.Tests
 
         public void StopService()
         {
-            if (!_service.HasExited)
+            if (_service != null && !_service.HasExited)
             {
                 _service.Kill();
                 _service.WaitForExit();

@@ -31,6 +31,16 @@ namespace LANRERIX.Tests
         }
 
         [Test]
+        public void WithoutTheDriverServiceTheFormSaysSoAndCloses()
+        {
+            using (FormDriver d = new FormDriver(-1))
+            {
+                Assert.AreEqual("Driver service: The device list could not be read from the driver service. The program closes.", d.TakeMessages());
+                Assert.IsTrue(d.Form.IsDisposed);
+            }
+        }
+
+        [Test]
         public void MainWithoutLanguageFileSaysSoAndOpensNoWindow()
         {
             string dir = Path.Combine(Path.GetTempPath(), "lanrerix-nolang-" + Guid.NewGuid().ToString("N"));
