@@ -15,13 +15,12 @@ namespace GlobalCommon.RegistryRap
     {
         internal const string ProductKey = @"SOFTWARE\RENVAREL\TouchPanel";
 
-        private Dictionary<string, object> _values = new Dictionary<string, object>();
+        private Dictionary<string, object> _values;
         private Dictionary<string, object> _baseline;
 
         protected RegistryRapper(int deviceNo)
         {
-            SetDefaults(_values);
-            _values["DeviceNo"] = deviceNo;
+            _values = Defaults(deviceNo);
             _baseline = new Dictionary<string, object>(_values);
         }
 
@@ -31,7 +30,13 @@ namespace GlobalCommon.RegistryRap
         /// <summary>Path of the device type's root key.</summary>
         internal string RootPath
         {
-            get { return ProductKey + @"\" + (DeviceType == DeviceTypes.Usb ? "USB" : "Serial"); }
+            get { return ProductKey + @"\" + TypeKeyName; }
+        }
+
+        /// <summary>The device type's name in key paths and export sections.</summary>
+        private string TypeKeyName
+        {
+            get { return DeviceType == DeviceTypes.Usb ? "USB" : "Serial"; }
         }
 
         private string SlotPath
@@ -64,6 +69,15 @@ namespace GlobalCommon.RegistryRap
                 values["Acceleration" + edge + "Range"] = 0;
                 values["Acceleration" + edge + "Power"] = 0;
             }
+        }
+
+        /// <summary>The defaults of every setting of slot deviceNo.</summary>
+        private Dictionary<string, object> Defaults(int deviceNo)
+        {
+            Dictionary<string, object> values = new Dictionary<string, object>();
+            SetDefaults(values);
+            values["DeviceNo"] = deviceNo;
+            return values;
         }
 
         protected int GetInt(string name) { return (int)_values[name]; }
@@ -107,9 +121,7 @@ namespace GlobalCommon.RegistryRap
         {
             try
             {
-                Dictionary<string, object> values = new Dictionary<string, object>();
-                SetDefaults(values);
-                values["DeviceNo"] = DeviceNo;
+                Dictionary<string, object> values = Defaults(DeviceNo);
                 RegistryStore.Read(SlotPath, values);
                 _values = values;
                 _baseline = new Dictionary<string, object>(_values);
@@ -140,7 +152,7 @@ namespace GlobalCommon.RegistryRap
         /// <summary>Appends (or, with append false, writes) the slot's values as an INI section.</summary>
         public bool WriteRegistry(string file, bool append)
         {
-            return RegistryStore.Export(file, append, (DeviceType == DeviceTypes.Usb ? "USB" : "Serial") + "_" + DeviceNo, _values);
+            return RegistryStore.Export(file, append, TypeKeyName + "_" + DeviceNo, _values);
         }
 
         /// <summary>Whether a value differs from the ones last loaded, written or copied in.</summary>
@@ -170,10 +182,7 @@ namespace GlobalCommon.RegistryRap
         /// <summary>Resets the values to the defaults; with deleteKey the slot key is deleted too.</summary>
         public void RegistryKeyClear(bool deleteKey)
         {
-            Dictionary<string, object> values = new Dictionary<string, object>();
-            SetDefaults(values);
-            values["DeviceNo"] = DeviceNo;
-            _values = values;
+            _values = Defaults(DeviceNo);
             if (deleteKey)
             {
                 Registry.LocalMachine.DeleteSubKeyTree(SlotPath, false);
@@ -203,7 +212,7 @@ namespace GlobalCommon.RegistryRap
         /// <summary>Appends the root values as an INI section.</summary>
         public bool SetRootValue(string file, RegistryRootValue root)
         {
-            return RegistryStore.Export(file, true, DeviceType == DeviceTypes.Usb ? "USB" : "Serial", root.ToValues());
+            return RegistryStore.Export(file, true, TypeKeyName, root.ToValues());
         }
 
         /// <summary>The name an operation area is shown with.</summary>

@@ -110,12 +110,7 @@ namespace TPService
                             return device == null ? Answer(false, new DeviceStatusItem()) : Answer(true, device);
                         }
                         device = Find(request);
-                        if (device == null)
-                        {
-                            return Answer(false, new DeviceStatusItem());
-                        }
-                        new USBRegistryRapper(device.ID).LoadRegistry();
-                        return Answer(true, device);
+                        return device == null ? Answer(false, new DeviceStatusItem()) : Answer(true, device);
 
                     case DriverRequestMode.WriteOnlyDeviceID:
                         device = Find(request);
