@@ -7,14 +7,8 @@ using GlobalCommon.RegistryRap;
 namespace LANRERIX.Tests
 {
     [TestFixture]
-    public class CalibrationTests
+    public class CalibrationTests : RegistryTest
     {
-        [SetUp]
-        public void SetUp()
-        {
-            TestEnvironment.ClearRegistry();
-        }
-
         [Test]
         public void CalibrateStartsTheCalibratorForTheControllerAndRereadsItsSlot()
         {

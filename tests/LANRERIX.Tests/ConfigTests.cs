@@ -8,14 +8,8 @@ using GlobalCommon.RegistryRap;
 namespace LANRERIX.Tests
 {
     [TestFixture]
-    public class ConfigTests
+    public class ConfigTests : RegistryTest
     {
-        [SetUp]
-        public void SetUp()
-        {
-            TestEnvironment.ClearRegistry();
-        }
-
         [Test]
         public void BasicPageSavesDriverBeepAndDoubleClickRanges()
         {

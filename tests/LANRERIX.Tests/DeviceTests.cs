@@ -10,14 +10,8 @@ using GlobalCommon.RegistryRap;
 namespace LANRERIX.Tests
 {
     [TestFixture]
-    public class DeviceTests
+    public class DeviceTests : RegistryTest
     {
-        [SetUp]
-        public void SetUp()
-        {
-            TestEnvironment.ClearRegistry();
-        }
-
         [Test]
         public void SwitchingControllerOffersToSaveYesSavesNoReverts()
         {

@@ -117,7 +117,7 @@ namespace LANRERIX.Tests
             {
                 if (f.GetType().Name == "MessageBoxForm")
                 {
-                    Messages.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    Messages.Add(MessageOf(f));
                     string answer = Answers.Count > 0 ? Answers.Dequeue() : null;
                     foreach (Control c in f.Controls)
                     {
@@ -133,6 +133,12 @@ namespace LANRERIX.Tests
                     OnDialog(f);
                 }
             }
+        }
+
+        /// <summary>A message box's caption and text, as "caption: text".</summary>
+        public static string MessageOf(Form messageBox)
+        {
+            return messageBox.Text + ": " + messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(messageBox);
         }
 
         public static IEnumerable<Form> OpenForms()

@@ -11,14 +11,8 @@ using GlobalCommon.ResourceStrings;
 namespace LANRERIX.Tests
 {
     [TestFixture]
-    public class RegistryTests
+    public class RegistryTests : RegistryTest
     {
-        [SetUp]
-        public void SetUp()
-        {
-            TestEnvironment.ClearRegistry();
-        }
-
         [Test]
         public void MissingSlotLoadsDefaultsAndRoundTrips()
         {

@@ -1,21 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
 
 namespace LANRERIX.Tests
 {
     [TestFixture]
-    public class StartTests
+    public class StartTests : RegistryTest
     {
-        [SetUp]
-        public void SetUp()
-        {
-            TestEnvironment.ClearRegistry();
-        }
-
         [Test]
         public void StartListsTheDriversControllers()
         {
@@ -75,13 +68,11 @@ namespace LANRERIX.Tests
             timer.Interval = 100;
             timer.Tick += delegate
             {
-                Form[] forms = new Form[Application.OpenForms.Count];
-                ((System.Collections.ICollection)Application.OpenForms).CopyTo(forms, 0);
-                foreach (Form f in forms)
+                foreach (Form f in new List<Form>(FormDriver.OpenForms()))
                 {
                     if (f.GetType().Name == "MessageBoxForm")
                     {
-                        seen.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        seen.Add(FormDriver.MessageOf(f));
                         ((Button)f.Controls[0]).PerformClick();
                     }
                     else

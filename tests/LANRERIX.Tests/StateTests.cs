@@ -6,14 +6,8 @@ using NUnit.Framework;
 namespace LANRERIX.Tests
 {
     [TestFixture]
-    public class StateTests
+    public class StateTests : RegistryTest
     {
-        [SetUp]
-        public void SetUp()
-        {
-            TestEnvironment.ClearRegistry();
-        }
-
         /// <summary>Answers the save dialog with the file.</summary>
         private static Func<Form, bool> SaveAs(string file)
         {

@@ -51,4 +51,14 @@ namespace LANRERIX.Tests
             serial.WriteRegistry(false);
         }
     }
+
+    /// <summary>A fixture whose tests each start with an empty product key.</summary>
+    public abstract class RegistryTest
+    {
+        [SetUp]
+        public void ClearProductKey()
+        {
+            TestEnvironment.ClearRegistry();
+        }
+    }
 }
