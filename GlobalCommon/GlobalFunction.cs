@@ -56,6 +56,7 @@ namespace GlobalCommon.GlobalFunction
         {
             _number.Text = number.ToString();
             Refresh();
+            Application.DoEvents();
         }
     }
 }

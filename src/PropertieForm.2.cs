@@ -297,7 +297,7 @@ namespace LANRERIX
 				// This runs on every exit path, early returns included, so the page controls, the
 				// main buttons and the status always match what was actually applied.
 				UpdatePageControlState(_currPage);
-				UpdateMainControlState(dd);
+				UpdateMainControlState((DeviceDetail)CmbControler.SelectedItem);
 				GetDeviceStatus();
 			}
 			// True is reached only when the save and every driver request have succeeded.

@@ -267,8 +267,8 @@ namespace LANRERIX
 
         /// <summary>
         /// A DeviceDetail must be selected. The root value is read from USB slot 0 whatever the
-        /// selected device type is. Buttons are disabled while the synchronous request runs and are
-        /// re-enabled afterwards.
+        /// selected device type is. Buttons are disabled while the synchronous request runs and get
+        /// back the state they had before it.
         /// </summary>
         private void GetDeviceStatus()
         {
@@ -277,6 +277,7 @@ namespace LANRERIX
             DriverRequest req = new DriverRequest(DriverRequestMode.InformationGet, dev.DeviceType, dev.ID, dev.UniqueCode);
             DriverResponse ret = new DriverResponse();
 
+            bool calibEnabled = BtnCalib.Enabled, testEnabled = BtnTest.Enabled, deviceIDEnabled = CmbDeviceID.Enabled;
             BtnCalib.Enabled = false;
             BtnTest.Enabled = false;
 
@@ -337,13 +338,13 @@ namespace LANRERIX
                 }	// try -- catch =>
             }	// if =>
 
-            BtnCalib.Enabled = true;
-            BtnTest.Enabled = true;
+            BtnCalib.Enabled = calibEnabled;
+            BtnTest.Enabled = testEnabled;
             // This uses the same condition as the disabling step, so only a control this method
-            // disabled is enabled again.
+            // disabled gets its state back.
             if (dev.DeviceType == DeviceTypes.Usb && rootValue.CompulsionUSB == false)
             {
-                CmbDeviceID.Enabled = true;
+                CmbDeviceID.Enabled = deviceIDEnabled;
             }
         }
 

@@ -182,7 +182,6 @@ namespace LANRERIX
             // RdbCalib
             // 
             this.RdbCalib.Appearance = System.Windows.Forms.Appearance.Button;
-            this.RdbCalib.Checked = true;
             this.RdbCalib.TabStop = true;
             this.RdbCalib.Location = new System.Drawing.Point(0, 0);
             this.RdbCalib.Name = "RdbCalib";

@@ -50,7 +50,7 @@ namespace TPService
                 SerialRegistryRapper slot = new SerialRegistryRapper(i);
                 if (slot.LoadRegistry() && slot.UsefulFlag && slot.DriverEnable && slot.SerialPortName != "")
                 {
-                    devices.Add(new DeviceStatusItem(DeviceTypes.Serial, i, "SERIAL" + i + "-" + slot.SerialPortName, slot.SerialPortName, slot.EEPROMEnable, false, true));
+                    devices.Add(new DeviceStatusItem(DeviceTypes.Serial, i, "SERIAL" + i + "-" + slot.SerialPortName, slot.SerialPortName, true, false, true));
                 }
             }
             SerialDevices = devices;
@@ -105,7 +105,7 @@ namespace TPService
                             device = Find(request);
                             if (device == null && slot.LoadRegistry() && slot.UsefulFlag)
                             {
-                                device = new DeviceStatusItem(DeviceTypes.Serial, request.ID, "", slot.SerialPortName, slot.EEPROMEnable, false, false);
+                                device = new DeviceStatusItem(DeviceTypes.Serial, request.ID, "", slot.SerialPortName, true, false, false);
                             }
                             return device == null ? Answer(false, new DeviceStatusItem()) : Answer(true, device);
                         }

@@ -38,6 +38,7 @@ namespace LANRERIX.Tests
         [Test]
         public void DevicePageSavesIdEepromPermissionAndDoubleTouch()
         {
+            TestEnvironment.AddSerial(0, "/dev/ttyS9", true);
             using (FormDriver d = new FormDriver(2))
             {
                 d.Check("RdbDevice");
@@ -49,10 +50,18 @@ namespace LANRERIX.Tests
                 d.Click("BtnApply");
 
                 Assert.AreEqual("", d.TakeMessages());
-                Assert.AreEqual("USB 1, USB 3", d.List(), "the driver gave the controller ID 3");
+                Assert.AreEqual("USB 1, USB 3, Serial 0: /dev/ttyS9", d.List(), "the driver gave the controller ID 3");
                 Assert.AreEqual(3, d.Item<RegistryRapper>("MovingRegs").DeviceNo, "the moved controller stays selected");
                 Assert.IsTrue(d.Get<Panel>("PnlDevice").Visible);
+
+                d.Select(2);
+                d.Check("RdbDevice");
+                Assert.IsTrue(d.Get<CheckBox>("ChkEEPROM").Enabled, "the running serial controller has an EEPROM");
+                d.Get<CheckBox>("ChkEEPROM").Checked = true;
+                d.Click("BtnApply");
+                Assert.AreEqual("", d.TakeMessages());
             }
+            Assert.IsTrue(TestEnvironment.Stored(new SerialRegistryRapper(0)).EEPROMEnable);
             USBRegistryRapper stored = TestEnvironment.Stored(new USBRegistryRapper(3));
             Assert.IsTrue(stored.EEPROMEnable);
             Assert.AreEqual(LockControlAuthorityCollection.AuthorityAdmin, stored.LockControlUser);
@@ -113,6 +122,9 @@ namespace LANRERIX.Tests
             using (FormDriver d = new FormDriver(0))
             {
                 Assert.AreEqual("(no device)", d.List());
+                Assert.IsTrue(d.Get<Panel>("PnlCalib").Visible);
+                Assert.IsFalse(d.Get<Panel>("PnlInfo").Visible);
+                Assert.IsFalse(d.Get<Button>("BtnApply").Enabled);
                 Assert.IsFalse(d.Get<RadioButton>("RdbDevice").Enabled);
                 Assert.IsFalse(d.Get<Button>("BtnCalib").Enabled);
             }

@@ -74,6 +74,9 @@ namespace LANRERIX.Tests
                 d.Select(1);
                 d.Check("RdbState");
                 Assert.AreEqual("Disabled", d.Get<Label>("LblStatus").Text);
+                Assert.IsFalse(d.Get<Button>("BtnCalib").Enabled || d.Get<Button>("BtnTest").Enabled, "the controller's driver is off");
+                d.Click("BtnRefresh");
+                Assert.IsFalse(d.Get<Button>("BtnCalib").Enabled || d.Get<Button>("BtnTest").Enabled);
                 d.Select(2);
                 d.Check("RdbState");
                 Assert.AreEqual("Failed", d.Get<Label>("LblStatus").Text, "the driver does not run a serial controller without a port");

@@ -54,6 +54,8 @@ namespace LANRERIX.Tests
                 d.Get<CheckBox>("ChkRightClickEnable").Checked = false;
                 d.Get<RadioButton>("RdbDoubleTouchEnable").Checked = true;
                 d.Click("BtnApply");
+                Assert.AreEqual("USB ID:", d.Get<Label>("LblDeviceID").Text, "the main controls follow the selected USB controller, not the last one applied");
+                Assert.IsFalse(d.Get<Button>("BtnDelDevice").Enabled);
                 d.Check("RdbCalibPt5");
                 d.Answers.Enqueue("Yes");
                 d.Form.Close();
