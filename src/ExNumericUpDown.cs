@@ -62,7 +62,7 @@ namespace LANRERIX
             base.OnEnter(e);
 
             // Selects the number on entry so typing replaces it instead of inserting into it.
-            this.Select(0, Value.ToString().Length);
+            this.Select(0, Text.Length);
         }
     }
 }

@@ -27,6 +27,11 @@ namespace LANRERIX
                 MessageBox.Show(exLock.Message);
                 return;
             }
+            catch (UnauthorizedAccessException)
+            {
+                // Another user's copy holds the mutex, so this one exits quietly.
+                return;
+            }
 
             try
             {

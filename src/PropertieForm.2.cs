@@ -386,7 +386,7 @@ namespace LANRERIX
 				DeviceDetail dd = (DeviceDetail)CmbControler.SelectedItem;
 				if (dd.DummyFlag)
 				{
-					BtnCalib.Enabled = false;
+					BtnTest.Enabled = false;
 					return;
 				}
 				if (!File.Exists(AssemblyList.GetExeDllFullPath(AssemblyList.ExeDllNamesPointer.TouchTest)))
@@ -537,9 +537,12 @@ namespace LANRERIX
 
 				SerialRegistryRapper srr = (SerialRegistryRapper)dd.MovingRegs;
 				// Deleting marks the slot as unused rather than erasing it, so Add can reuse it
-				// later. The save result is not checked before the driver is asked to reopen.
+				// later. A failed save has shown its error, and the driver is not asked to reopen.
 				srr.UsefulFlag = false;
-				RegistrySave(dd, false, true, false);
+				if (!RegistrySave(dd, false, true, false))
+				{
+					return;
+				}
 				DriverRequest req = new DriverRequest(DriverRequestMode.OpenReady, dd.DeviceType, dd.ID , dd.UniqueCode);
 				try
 				{

@@ -678,6 +678,7 @@ namespace LANRERIX {
                         detail.MovingRegs.AccelerationRightRange = f.RightRange;
                         detail.MovingRegs.AccelerationRightPower = f.RightPower;
                     }
+                    f.Dispose();
                 }
                 catch (Exception ee) {
                     System.Windows.Forms.MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.InternalException, ee.Message, ee.StackTrace), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.InternalException), System.Windows.Forms.MessageBoxButtons.OK);

@@ -464,7 +464,7 @@ namespace LANRERIX
 
         public static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.SerialDeviceDeleteException), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.SerialDeviceAddFailed), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.InternalException, e.Exception.Message, e.Exception.StackTrace), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.InternalException), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         /// <summary>
@@ -475,7 +475,7 @@ namespace LANRERIX
             Exception ex = e.ExceptionObject as Exception;
             if (ex != null)
             {
-                MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.SerialDeviceDeleteException), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.SerialDeviceAddFailed), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.InternalException, ex.Message, ex.StackTrace), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.InternalException), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -520,6 +520,9 @@ namespace LANRERIX
                 {
                     components.Dispose();
                 }
+                // The trap window is not one of the components, and its timers call back into
+                // this form.
+                wpt.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -451,6 +451,13 @@ namespace LANRERIX
             {
                 // Captures the selection before Items.Clear, which would otherwise lose it.
                 ddPreviousSelect = (DeviceDetail)CmbControler.SelectedItem;
+                // The rebuilt list gets fresh registry wrappers, so unsaved edits of the selection
+                // are offered for saving first, as on a change of device.
+                if (!ddPreviousSelect.DummyFlag && (ddPreviousSelect.MovingRegs.IsChanged() || ddPreviousSelect.MovingRegsRoot.IsChanged())
+                    && MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.RegistrySaveConfirm), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.RegistrySaveConfirm), MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    BtnApply_Click_Core(ddPreviousSelect);
+                }
             }
 
             #region USB機器
@@ -592,8 +599,10 @@ namespace LANRERIX
                 {
                     DeviceDetail dd = (DeviceDetail)CmbControler.Items[i];
                     // Matches on UniqueCode rather than position, because the order can change
-                    // after a device change. If no match is found, the index stays 0.
-                    if (dd.UniqueCode == ddPreviousSelect.UniqueCode)
+                    // after a device change; the entries of serial slots that no driver runs share
+                    // the empty UniqueCode, so they match on their slot. If no match is found, the
+                    // index stays 0.
+                    if (dd.UniqueCode == ddPreviousSelect.UniqueCode && (dd.UniqueCode != "" || dd.ID == ddPreviousSelect.ID))
                     {
                         resultIndex = i;
                         break;

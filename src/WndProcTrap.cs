@@ -124,6 +124,12 @@ namespace LANRERIX
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // A notification still pending must not reach the callbacks once this is gone.
+                timDispChange.Dispose();
+                timDevChange.Dispose();
+            }
             base.Dispose(disposing);
         }
 

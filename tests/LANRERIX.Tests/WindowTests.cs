@@ -95,6 +95,9 @@ namespace LANRERIX.Tests
                 d.Select(1);
                 string selected = d.Get<ComboBox>("CmbControler").Text;
                 TestEnvironment.AddSerial(2, "", false);
+                d.Check("RdbBasicConfig");
+                d.Get<CheckBox>("ChkBeep").Checked = false;
+                d.Answers.Enqueue("Yes");
 
                 Form trap = d.Get<Form>("wpt");
                 Message m = Message.Create(trap.Handle, 0x219, IntPtr.Zero, IntPtr.Zero);
@@ -107,7 +110,9 @@ namespace LANRERIX.Tests
 
                 Assert.AreEqual("USB 0, USB 1, Serial 2: (no port)", d.List());
                 Assert.AreEqual(selected, d.Get<ComboBox>("CmbControler").Text);
+                Assert.AreEqual("Save settings: The settings have changed. Save them?", d.TakeMessages());
             }
+            Assert.IsFalse(TestEnvironment.Stored(new USBRegistryRapper(1)).BeepEnable);
         }
     }
 }
