@@ -32,7 +32,7 @@ namespace LANRERIX
 				// name, so empty names never conflict.
 				if (dd.PreviousRegs.DeviceType == DefaultValue.DeviceTypes.Serial)
 				{
-					bool PortReadyFlag = false;
+					bool portInUse = false;
 					for (int i = 0; i < 4; ++i)
 					{
 						if (i != dd.MovingRegs.DeviceNo)
@@ -44,7 +44,7 @@ namespace LANRERIX
 									&& srr.SerialPortName == ((SerialRegistryRapper)dd.MovingRegs).SerialPortName
 									&& srr.SerialPortName != "")
 								{
-									PortReadyFlag = true;
+									portInUse = true;
 									break;
 								}
 							}
@@ -52,7 +52,7 @@ namespace LANRERIX
 					}
 					// A conflict only warns. On OK the save goes ahead with the shared port, and
 					// on Cancel the method returns before anything is written.
-					if (PortReadyFlag)
+					if (portInUse)
 					{
 						DialogResult dr = MessageBox.Show(
 								ResourceTranslator.GetDialogMessageString(ResStrDiagMes.SerialPortConflictConfirm),
@@ -460,7 +460,7 @@ namespace LANRERIX
 		/// <summary>シリアルデバイス追加ボタンイベント処理メソッド</summary>
 		private void BtnAddDevice_Click(object sender, EventArgs e)
 		{
-			bool tmpFlag = false;
+			bool freeSlotFound = false;
 			int addedIndex = 0;
 			lock (syncRoot)
 			{
@@ -494,13 +494,13 @@ namespace LANRERIX
 							}
 							// This is set even when the write failed, so the user sees only one
 							// failure message. In that case the first list entry is selected.
-							tmpFlag = true;
+							freeSlotFound = true;
 							break;
 						}
 					}
 				}
 			}
-			if (tmpFlag)
+			if (freeSlotFound)
 			{
 				// A negative index from DeviceListReset falls back to the first entry.
 				CmbControler.SelectedIndex = (0 <= addedIndex) ? addedIndex : 0;

@@ -434,7 +434,7 @@ namespace LANRERIX
         {
             lock (syncRoot)
             {
-                DeviceDetail devDtail = ((DeviceDetail)CmbControler.SelectedItem);
+                DeviceDetail detail = ((DeviceDetail)CmbControler.SelectedItem);
 
                 if (_suspendEvent)
                 {
@@ -444,7 +444,7 @@ namespace LANRERIX
 
                 // Only MovingRegsRoot changes here. The permit controls are editable only while
                 // double-touch is enabled.
-                devDtail.MovingRegsRoot.DoubleTouchEnable = RdbDoubleTouchEnable.Checked;
+                detail.MovingRegsRoot.DoubleTouchEnable = RdbDoubleTouchEnable.Checked;
                 if (RdbDoubleTouchEnable.Checked == true)
                 {
                     CmbPermit.Enabled = true;
@@ -488,19 +488,19 @@ namespace LANRERIX
             RegistryRapper rapper = new USBRegistryRapper(0);
             RegistryRootValue rootValue = rapper.GetRootValue();
 
-            FormSetUSBPort dlgFSup = new FormSetUSBPort();
+            FormSetUSBPort dlgSetUSBPort = new FormSetUSBPort();
 
-            dlgFSup.DeviceIDPath_0 = rootValue.USB_ID_Path[0];
-            dlgFSup.DeviceIDPath_1 = rootValue.USB_ID_Path[1];
-            dlgFSup.DeviceIDPath_2 = rootValue.USB_ID_Path[2];
-            dlgFSup.DeviceIDPath_3 = rootValue.USB_ID_Path[3];
+            dlgSetUSBPort.DeviceIDPath_0 = rootValue.USB_ID_Path[0];
+            dlgSetUSBPort.DeviceIDPath_1 = rootValue.USB_ID_Path[1];
+            dlgSetUSBPort.DeviceIDPath_2 = rootValue.USB_ID_Path[2];
+            dlgSetUSBPort.DeviceIDPath_3 = rootValue.USB_ID_Path[3];
 
-            if (dlgFSup.ShowDialog() == DialogResult.OK)
+            if (dlgSetUSBPort.ShowDialog() == DialogResult.OK)
             {
-                rootValue.USB_ID_Path[0] = dlgFSup.DeviceIDPath_0;
-                rootValue.USB_ID_Path[1] = dlgFSup.DeviceIDPath_1;
-                rootValue.USB_ID_Path[2] = dlgFSup.DeviceIDPath_2;
-                rootValue.USB_ID_Path[3] = dlgFSup.DeviceIDPath_3;
+                rootValue.USB_ID_Path[0] = dlgSetUSBPort.DeviceIDPath_0;
+                rootValue.USB_ID_Path[1] = dlgSetUSBPort.DeviceIDPath_1;
+                rootValue.USB_ID_Path[2] = dlgSetUSBPort.DeviceIDPath_2;
+                rootValue.USB_ID_Path[3] = dlgSetUSBPort.DeviceIDPath_3;
                 rapper.SetRootValue(rootValue);
 
                 MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.CompulsionUSB), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.CompulsionUSB), MessageBoxButtons.OK, MessageBoxIcon.None);

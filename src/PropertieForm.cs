@@ -689,12 +689,12 @@ namespace LANRERIX
                     // Remove followed by Add leaves exactly one copy of the configured port,
                     // whether or not it is present now.
                     portList.Remove(((SerialRegistryRapper)dd.MovingRegs).SerialPortName);
-                    SerialRegistryRapper previousConfRegstryRapper = (SerialRegistryRapper)dd.MovingRegs;
-                    portList.Add(previousConfRegstryRapper.SerialPortName);
+                    SerialRegistryRapper movingSerialRegs = (SerialRegistryRapper)dd.MovingRegs;
+                    portList.Add(movingSerialRegs.SerialPortName);
                     portList.Sort();
                     // The blank entry lets a port be cleared. It is added only when a port is set,
                     // because an empty configured name is already in the list after the Add above.
-                    if (previousConfRegstryRapper.SerialPortName != "")
+                    if (movingSerialRegs.SerialPortName != "")
                     {
                         portList.Insert(0, "");
                     }
@@ -702,7 +702,7 @@ namespace LANRERIX
                     CmbDeviceID.Items.AddRange(portList.ToArray());
                     for (int i = 0; i < CmbDeviceID.Items.Count; i++)
                     {
-                        if (CmbDeviceID.Items[i].ToString() == previousConfRegstryRapper.SerialPortName)
+                        if (CmbDeviceID.Items[i].ToString() == movingSerialRegs.SerialPortName)
                         {
                             CmbDeviceID.SelectedIndex = i;
                             break;
