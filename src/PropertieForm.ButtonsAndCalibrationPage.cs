@@ -184,11 +184,10 @@ namespace LANRERIX
 					DriverResponse res = connection.ExecRequest(req);
 					if(res.Result && res.Value[0].ID != -1)
 					{
-						DeviceStatusItem[] Res = res.Value;
-						dd.ID = Res[0].ID;
-						dd.Port = Res[0].Port;
-						dd.EEPROMEnable = Res[0].EEPROMEnable;
-						dd.UniqueCode = Res[0].UniqueCode;
+						dd.ID = res.Value[0].ID;
+						dd.Port = res.Value[0].Port;
+						dd.EEPROMEnable = res.Value[0].EEPROMEnable;
+						dd.UniqueCode = res.Value[0].UniqueCode;
 						CmbControler.Refresh();
 					}
 					else
@@ -287,8 +286,7 @@ namespace LANRERIX
 				// brings back the page that was open.
 				if (deviceChanged)
 				{
-					int selIndex = DeviceListReset(true, true);
-					CmbControler.SelectedIndex = selIndex;
+					CmbControler.SelectedIndex = DeviceListReset(true, true);
 					rdb.Checked = true;
 				}
 			}

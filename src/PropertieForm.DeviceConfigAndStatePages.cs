@@ -125,7 +125,7 @@ namespace LANRERIX {
                     this.CmbPermit.SelectedIndex = 0;
                 }
 
-                this.NudPermitTime.ExValue = (decimal)detail.MovingRegs.LockControlTime;
+                this.NudPermitTime.ExValue = detail.MovingRegs.LockControlTime;
 
                 // The permission kind and lock time can be edited only while double touch is
                 // enabled in the root registers.
@@ -188,11 +188,9 @@ namespace LANRERIX {
                             }
                             break;
                         case DeviceTypes.Usb:
-                            USBRegistryRapper uReg;
-                            uReg = (USBRegistryRapper)detail.MovingRegs;
                             // For USB the list items are connection numbers, not names, so the
                             // item is cast to int.
-                            uReg.ChangeConnection((int)CmbDeviceID.SelectedItem);
+                            ((USBRegistryRapper)detail.MovingRegs).ChangeConnection((int)CmbDeviceID.SelectedItem);
                             break;
                     }
                 }
@@ -351,11 +349,11 @@ namespace LANRERIX {
                 ChkTP.Checked = detail.MovingRegs.DriverEnable;
                 ChkBeep.Checked = detail.MovingRegs.BeepEnable;
 
-                NumBeepLength.ExValue = (decimal)detail.MovingRegs.BeepLength;
-                NumBeepTone.ExValue = (decimal)detail.MovingRegs.BeepTone;
+                NumBeepLength.ExValue = detail.MovingRegs.BeepLength;
+                NumBeepTone.ExValue = detail.MovingRegs.BeepTone;
 
-                NumDoubleClickRangeVert.ExValue = (decimal)detail.MovingRegs.DoubleClickRangeVertical;
-                NumDoubleClickRangeHorz.ExValue = (decimal)detail.MovingRegs.DoubleClickRangeHorizontal;
+                NumDoubleClickRangeVert.ExValue = detail.MovingRegs.DoubleClickRangeVertical;
+                NumDoubleClickRangeHorz.ExValue = detail.MovingRegs.DoubleClickRangeHorizontal;
 
                 #region コントロールの反映.
                 // The tone and length inputs follow the beep check box. The change handler repeats
@@ -464,7 +462,7 @@ namespace LANRERIX {
                 // ComSpec, with no console window.
                 p.StartInfo.FileName = Environment.GetEnvironmentVariable("ComSpec");
                 // /C makes the interpreter exit once the command has run.
-                p.StartInfo.Arguments = string.Format(@"/C main.cpl");
+                p.StartInfo.Arguments = "/C main.cpl";
                 p.Start();
             }
             catch (System.ComponentModel.Win32Exception ew) {
@@ -501,7 +499,7 @@ namespace LANRERIX {
             try {
                 _suspendEvent = true;
 
-                NumLiftTime.ExValue = (decimal)detail.MovingRegs.LiftTime;
+                NumLiftTime.ExValue = detail.MovingRegs.LiftTime;
                 ChkLift.Checked = detail.MovingRegs.LiftEnable;
 
                 // The track bar holds the root right-click time divided by 500, so a stored 1500

@@ -29,7 +29,6 @@ namespace LANRERIX
             // This serialises the handler with other handlers that lock syncRoot.
             lock (syncRoot)
             {
-                Stream fileStream = null;
                 StreamWriter sw = null;
 
                 try
@@ -254,13 +253,11 @@ namespace LANRERIX
                 {
                     // Any exception after the file was created leaves the sections written so far
                     // in it. The dialog shows the message and the stack trace.
-                    string[] messages = new string[] { exd.Message, exd.StackTrace };
-                    MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.InternalException, messages), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.InternalException), MessageBoxButtons.OK, MessageBoxIcon.None);
+                    MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.InternalException, exd.Message, exd.StackTrace), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.InternalException), MessageBoxButtons.OK, MessageBoxIcon.None);
                 }	// Try -- catch =>
                 finally
                 {
                     if (sw != null) sw.Close();
-                    if (fileStream != null) fileStream.Close();
                 }	// Try -- catch - finally =>
             }
         }
@@ -379,8 +376,7 @@ namespace LANRERIX
             }
             catch (Exception exd)
             {
-                string[] messages = new string[] { exd.Message, exd.StackTrace };
-                MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.InternalException, messages), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.InternalException), MessageBoxButtons.OK, MessageBoxIcon.None);
+                MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.InternalException, exd.Message, exd.StackTrace), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.InternalException), MessageBoxButtons.OK, MessageBoxIcon.None);
                 return false;
             }
         }
@@ -434,7 +430,7 @@ namespace LANRERIX
         {
             lock (syncRoot)
             {
-                DeviceDetail detail = ((DeviceDetail)CmbControler.SelectedItem);
+                DeviceDetail detail = (DeviceDetail)CmbControler.SelectedItem;
 
                 if (_suspendEvent)
                 {

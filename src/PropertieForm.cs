@@ -197,11 +197,7 @@ namespace LANRERIX
             // Reads the shared root settings through the USB-0 registry wrapper. When
             // CompulsionUSB is set, the port/ID selector is locked and the USB port button is
             // shown instead.
-            RegistryRootValue rrvReal;
-            RegistryRapper registryReal;
-            registryReal = new USBRegistryRapper(0);
-            rrvReal = registryReal.GetRootValue();
-            if (rrvReal.CompulsionUSB)
+            if (new USBRegistryRapper(0).GetRootValue().CompulsionUSB)
             {
                 BtnUSBPort.Visible = true;
                 CmbDeviceID.Enabled = false;
@@ -473,7 +469,7 @@ namespace LANRERIX
             {
                 response = connection.ExecRequest(request);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.GetDeviceListException), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.GetDeviceListException), MessageBoxButtons.OK);
                 this.Close();
@@ -495,7 +491,7 @@ namespace LANRERIX
                     DeviceDetail dd = new DeviceDetail(driverStatus[i].DeviceType, driverStatus[i].ID, driverStatus[i].UniqueCode, driverStatus[i].Port, driverStatus[i].EEPROMEnable, driverStatus[i].FirmwaraCalibrating, driverStatus[i].TPEventEnable);
                     ddList.Add(dd);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     continue;
                 }
@@ -516,7 +512,7 @@ namespace LANRERIX
             {
                 response = connection.ExecRequest(request);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show(ResourceTranslator.GetDialogMessageString(ResStrDiagMes.GetDeviceListException), ResourceTranslator.GetDialogCaptionString(ResStrDiagCap.GetDeviceListException), MessageBoxButtons.OK);
                 this.Close();
@@ -539,7 +535,7 @@ namespace LANRERIX
                     DeviceDetail dd = new DeviceDetail(driverStatus[i].DeviceType, driverStatus[i].ID, driverStatus[i].UniqueCode, serialPort, driverStatus[i].EEPROMEnable, driverStatus[i].FirmwaraCalibrating, driverStatus[i].TPEventEnable);
                     ddList.Add(dd);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     continue;
                 }
@@ -813,11 +809,7 @@ namespace LANRERIX
                     case DeviceTypes.Usb:
                         BtnDelDevice.Enabled = false;
                         LblDeviceID.Text = ResourceTranslator.GetGUIString(ResStrGUI.USBDeviceIDTitle);
-                        RegistryRootValue rrvReal;
-                        RegistryRapper registryReal;
-                        registryReal = new USBRegistryRapper(0);
-                        rrvReal = registryReal.GetRootValue();
-                        if (rrvReal.CompulsionUSB)
+                        if (new USBRegistryRapper(0).GetRootValue().CompulsionUSB)
                         {
                             LblDeviceID.Enabled = false;
                         }
