@@ -897,7 +897,7 @@ namespace LANRERIX
         {
             lock (syncRoot)
             {
-                _preparePageList[0]();
+                _preparePageList[(int)Pages.Calib]();
 
                 UpdatePageControlState(Pages.Calib);
             }
@@ -912,7 +912,7 @@ namespace LANRERIX
         {
             lock (syncRoot)
             {
-                _preparePageList[1]();
+                _preparePageList[(int)Pages.Device]();
 
                 UpdatePageControlState(Pages.Device);
             }
@@ -927,7 +927,7 @@ namespace LANRERIX
         {
             lock (syncRoot)
             {
-                _preparePageList[2]();
+                _preparePageList[(int)Pages.BaseConfig]();
 
                 UpdatePageControlState(Pages.BaseConfig);
             }
@@ -942,7 +942,7 @@ namespace LANRERIX
         {
             lock (syncRoot)
             {
-                _preparePageList[3]();
+                _preparePageList[(int)Pages.DetailConfig]();
 
                 UpdatePageControlState(Pages.DetailConfig);
             }
@@ -957,7 +957,7 @@ namespace LANRERIX
         {
             lock (syncRoot)
             {
-                _preparePageList[4]();
+                _preparePageList[(int)Pages.State]();
 
                 UpdatePageControlState(Pages.State);
             }
@@ -972,7 +972,7 @@ namespace LANRERIX
         {
             lock (syncRoot)
             {
-                _preparePageList[5]();
+                _preparePageList[(int)Pages.Info]();
 
                 UpdatePageControlState(Pages.Info);
             }
